@@ -1,0 +1,37 @@
+using IKVM.Attributes;
+using ikvm.runtime;
+using java.lang;
+using System;
+using System.Runtime.CompilerServices;
+using Type = System.Type;
+
+internal class Module
+{
+    [STAThread]
+    public static int main(string[] a)
+    {
+        int result;
+        try
+        {
+            // Registers this thread with the runtime before Java code runs.
+            Startup.enterMainThread();
+            prog2exer1.Prog2Exer1.main(Startup.glob(a, 0));
+            result = 0;
+            return result;
+        }
+        catch (System.Exception e)
+        {
+            // Converts the .NET exception so the Java thread group's uncaught handler can report
+            // it; exit code becomes 1.
+            System.Exception ex = Util.mapException(e);
+            Thread currentThread = Thread.currentThread();
+            currentThread.getThreadGroup().uncaughtException(currentThread, ex);
+            result = 1;
+            return result;
+        }
+        finally
+        {
+            Startup.exitMainThread();
+        }
+    }
+}
