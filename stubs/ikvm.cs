@@ -71,13 +71,25 @@ namespace ikvm.runtime
 			return result;
 		}
 
+		/// <summary>Makes this thread the event thread: what a listener throws is reported, and the program goes on.</summary>
 		public static void enterMainThread()
 		{
+			System.Windows.Forms.Application.SetUnhandledExceptionMode(System.Windows.Forms.UnhandledExceptionMode.CatchException);
+			System.Windows.Forms.Application.ThreadException += (sender, e) => report(e.Exception);
+			java.awt.EventQueue.thread = new System.Windows.Forms.Control();
+			System.IntPtr handle = java.awt.EventQueue.thread.Handle;
 		}
 
-		/// <summary>Waits while the program runs.</summary>
+		/// <summary>Waits while the program's windows run: the message loop runs until the program ends.</summary>
 		public static void exitMainThread()
 		{
+			System.Windows.Forms.Application.Run();
+		}
+
+		internal static void report(System.Exception e)
+		{
+			java.lang.Thread thread = java.lang.Thread.currentThread();
+			thread.getThreadGroup().uncaughtException(thread, e);
 		}
 	}
 }
