@@ -8,7 +8,7 @@ using Type = System.Type;
 internal class Module
 {
     [STAThread]
-    public static int main(string[] a)
+    public static int Main(string[] a)
     {
         int result;
         try

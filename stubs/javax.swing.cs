@@ -193,10 +193,12 @@ namespace javax.swing
 			ListView list = (ListView)this.peer;
 			this.model = model;
 			list.Columns.Clear();
-			foreach (object name in model.columns)
+			string[] headers = System.Array.ConvertAll(model.columns, java.lang.String.valueOf);
+			int[] widths = System.Array.ConvertAll(headers, header => TextRenderer.MeasureText(header, list.Font).Width + 12);
+			int spare = System.Math.Max(0, 448 - System.Linq.Enumerable.Sum(widths)) / headers.Length;
+			for (int column = 0; column < headers.Length; column++)
 			{
-				string header = java.lang.String.valueOf(name);
-				list.Columns.Add(header, System.Math.Max(TextRenderer.MeasureText(header, list.Font).Width + 12, 448 / model.columns.Length));
+				list.Columns.Add(headers[column], widths[column] + spare);
 			}
 			model.changed = this.showRows;
 			this.showRows();

@@ -942,16 +942,16 @@ namespace prog2exer1
 			java.lang.System.@out.println("Table Loaded");
 			javax.swing.table.DefaultTableModel model = (javax.swing.table.DefaultTableModel)ProductForm.table2.getModel();
 			model.setRowCount(0);
-			string productId = global::prog2exer1.Array3D.productStock[0][global::prog2exer1.Array3D.secondRow][0];
+			string productId = global::prog2exer1.Array3D.productStock[0][global::prog2exer1.Array3D.firstRow][0];
 			if (productId != null && java.lang.String.instancehelper_length(productId) == 1)
 			{
 				for (int stock = 0; stock < 5; stock++)
 				{
-					if (ProductForm.arr.getRow(global::prog2exer1.Array3D.secondRow, stock)[0] == null)
+					if (ProductForm.arr.getRow(global::prog2exer1.Array3D.firstRow, stock)[0] == null)
 					{
 						break;
 					}
-					string[] row = ProductForm.arr.getRow(global::prog2exer1.Array3D.secondRow, stock);
+					string[] row = ProductForm.arr.getRow(global::prog2exer1.Array3D.firstRow, stock);
 					row[4] = java.lang.String.valueOf(java.lang.Integer.parseInt(row[4]) - java.lang.Integer.parseInt(row[7]));
 					model.addRow((object[])row);
 				}
