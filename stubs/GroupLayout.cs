@@ -63,8 +63,6 @@ namespace javax.swing
 		{
 			if (this.horizontal != null && this.vertical != null)
 			{
-				this.horizontal.measure(true);
-				this.vertical.measure(false);
 				this.horizontal.place(true, 0, this.host.peer.ClientSize.Width);
 				this.vertical.place(false, 0, this.host.peer.ClientSize.Height);
 			}

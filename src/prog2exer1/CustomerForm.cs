@@ -18,7 +18,7 @@ namespace prog2exer1
 			global::prog2exer1.ProductForm.main(new string[0]);
 		}
 
-		/// <summary> Method to order one of the stock record chosen in the product form.</summary>
+		/// <summary> Method to place one order on the stock record chosen in the product form.</summary>
 		private void orderButtonActionPerformed(java.awt.@event.ActionEvent evt)
 		{
 			if (global::prog2exer1.Array3D.row != null)
