@@ -60,7 +60,7 @@ namespace prog2exer1.tests
 			Array3D.productStock[1][0] = new[] { "1", "Bolt", "M6", "Acme", "5", "9", "02/01/2026", "3" };
 			Ui.ClickRow(this.form, "table1", 0);
 			Ui.Until(() => Ui.Text(this.form, "productType"), type => type == "Bolt");
-			Assert.Equal(new[] { "1", "Bolt", "M6", "Acme", "17", "39", today }, Ui.Run(() => new[] { "productID", "productType", "productDescription", "productSupplier", "productQuantity", "productTotalCost", "productDateReceived" }.Select(field => Ui.Text(this.form, field)).ToArray()));
+			Assert.Equal(new[] { "1", "Bolt", "M6", "Acme", "17", "39", today }, Ui.Texts(this.form, "productID", "productType", "productDescription", "productSupplier", "productQuantity", "productTotalCost", "productDateReceived"));
 			Assert.Equal(new[] { "12", "2" }, Ui.Rows(this.form, "table2").Select(row => row[4]));
 		}
 
@@ -79,7 +79,7 @@ namespace prog2exer1.tests
 			Assert.Equal("Record: Saved", Ui.Dialog());
 			Assert.Equal(new[] { "1", "Bolt", "M6", "Acme", "5", "9", today, "0" }, Array3D.productStock[1][0]);
 			Assert.Equal(2, Ui.Rows(this.form, "table2").Length);
-			Assert.Equal(new[] { "17", "39", "", "" }, Ui.Run(() => new[] { "productQuantity", "productTotalCost", "productQuantityAddition", "productTotalCostAddition" }.Select(field => Ui.Text(this.form, field)).ToArray()));
+			Assert.Equal(new[] { "17", "39", "", "" }, Ui.Texts(this.form, "productQuantity", "productTotalCost", "productQuantityAddition", "productTotalCostAddition"));
 			Assert.Equal("17", Ui.Rows(this.form, "table1")[0][4]);
 			Assert.Contains(",-,/,1,Bolt,M6,Acme,5,9," + today + ",0,", File.ReadAllText(Ui.ProductsFile));
 
@@ -111,7 +111,7 @@ namespace prog2exer1.tests
 			ProductForm.labor = ProductForm.overhead = ProductForm.desired = CustomerForm.invoice = 0;
 			Ui.Click(this.form, "jButton3");
 			Ui.Until(() => Ui.Text(this.form, "laborCost"), labor => labor == "25");
-			Assert.Equal(new[] { "25", "10", "7" }, Ui.Run(() => new[] { "laborCost", "overheadCost", "desiredProfit" }.Select(field => Ui.Text(this.form, field)).ToArray()));
+			Assert.Equal(new[] { "25", "10", "7" }, Ui.Texts(this.form, "laborCost", "overheadCost", "desiredProfit"));
 			Assert.Equal(new[] { 25, 10, 7, 3 }, new[] { ProductForm.labor, ProductForm.overhead, ProductForm.desired, CustomerForm.invoice });
 		}
 

@@ -126,6 +126,12 @@ namespace prog2exer1.tests
 			return Field<javax.swing.JTextField>(form, field).getText();
 		}
 
+		/// <summary>What the given text fields show, read on the event thread.</summary>
+		public static string[] Texts(object form, params string[] fields)
+		{
+			return Run(() => Array.ConvertAll(fields, field => Text(form, field)));
+		}
+
 		/// <summary>Fills text fields without typing, for what a test only stands on.</summary>
 		public static void Fill(object form, params string[] fieldsAndTexts)
 		{
