@@ -26,6 +26,7 @@ namespace prog2exer1.tests
 		{
 			grid.assign(1, record("2", "12", "30", "0"), 0);
 			grid.assign(1, record("2", "5", "7", "0"), 3);
+			grid.assign(1, record("null", "null", "null", "null"), 4);
 			Assert.Equal("17", grid.totalQuantity(1));
 			Assert.Equal("37", grid.totalCost(1));
 		}
@@ -36,6 +37,7 @@ namespace prog2exer1.tests
 			grid.assign(0, record("1", "10", "20", "0"), 0);
 			grid.assign(1, record("2", "8", "16", "2"), 0);
 			grid.assign(1, record("2", "6", "12", "3"), 1);
+			grid.assign(1, record("null", "null", "null", "null"), 2);
 			Array3D.selectedItem(1, 1);
 			Assert.Same(Array3D.productStock[1][1], Array3D.row);
 			Array3D.orderAdd();

@@ -133,9 +133,8 @@ namespace prog2exer1
             int num = 0;
             for (int i = 0; i < 5; i++)
             {
-                // Only null records are skipped, so a record stored with the text "null" in field
-                // 0 reaches the parse of field 5.
-                if (productStock[i][selectRow][0] != null)
+                // Skips unset records and ones holding the text "null", as totalQuantity does.
+                if (productStock[i][selectRow][0] != null && !(productStock[i][selectRow][0] == "null"))
                 {
                     num += Integer.parseInt(productStock[i][selectRow][5]);
                 }
@@ -173,7 +172,7 @@ namespace prog2exer1
             for (int i = 0; i < 5; i++)
             {
                 java.lang.System.@out.println(productStock[i][firstRow][7]);
-                if (productStock[i][firstRow][0] != null)
+                if (productStock[i][firstRow][0] != null && !(productStock[i][firstRow][0] == "null"))
                 {
                     // Sums field 7 across all five places for the selected row, e.g. orders 2, 0
                     // and 5 give "7".
@@ -197,7 +196,7 @@ namespace prog2exer1
             for (int i = 0; i < 5; i++)
             {
                 java.lang.System.@out.println(productStock[i][y][7]);
-                if (productStock[i][y][0] != null)
+                if (productStock[i][y][0] != null && !(productStock[i][y][0] == "null"))
                 {
                     totalOrders += Integer.parseInt(productStock[i][y][7]);
                 }
