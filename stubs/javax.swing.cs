@@ -251,6 +251,8 @@ namespace javax.swing
 
 	public class JOptionPane : java.lang.Object
 	{
+		public const int ERROR_MESSAGE = 0;
+
 		public const int INFORMATION_MESSAGE = 1;
 
 		/// <summary>A modal message box with the message, the title and an OK button.</summary>

@@ -50,6 +50,17 @@ namespace prog2exer1.tests
 			Assert.Equal(new[] { "1", "Bolt", "M6", "Acme", "12", "30", today, "0" }, Array3D.productStock[0][0]);
 			Assert.Equal("2", Ui.Run(() => Ui.Text(this.form, "productID")));
 			Assert.StartsWith("1,Bolt,M6,Acme,12,30," + today + ",0,-,null,", File.ReadAllText(Ui.ProductsFile));
+
+			File.Delete(Ui.ProductsFile);
+			for (int product = 1; product < 10; product++)
+			{
+				Array3D.productStock[0][product] = new[] { "" + (product + 1), "Nut", "M8", "Bobs", "7", "5", today, "0" };
+			}
+			ProductForm full = Ui.OpenProductForm();
+			Ui.Fill(full, "productType", "Pin", "productDescription", "P2", "productSupplier", "Acme", "productQuantity", "3", "productTotalCost", "4");
+			Ui.Click(full, "newproductButton");
+			Assert.Equal("Record: Full", Ui.Dialog());
+			Assert.Equal(10, Ui.Rows(full, "table1").Length);
 		}
 
 		[Fact]
@@ -85,6 +96,15 @@ namespace prog2exer1.tests
 
 			Ui.Click(this.form, "stockinButton");
 			Assert.Equal("Record: Error", Ui.Dialog());
+
+			for (int stock = 2; stock < 5; stock++)
+			{
+				Array3D.productStock[stock][0] = new[] { "1", "Bolt", "M6", "Acme", "1", "1", today, "0" };
+			}
+			Ui.Fill(this.form, "productQuantityAddition", "6", "productTotalCostAddition", "6");
+			Ui.Click(this.form, "stockinButton");
+			Assert.Equal("Record: Full", Ui.Dialog());
+			Assert.Equal(new[] { "12", "5", "1", "1", "1" }, Array3D.productStock.Select(place => place[0][4]));
 		}
 
 		[Fact]
@@ -93,8 +113,9 @@ namespace prog2exer1.tests
 			Ui.AddProduct(this.form, "Bolt", "M6", "Acme", "12", "30");
 			Array3D.productStock[0][0][7] = "4";
 			Array3D.productStock[1][0] = new[] { "1", "Bolt", "M6", "Acme", "5", "9", today, "1" };
+			Array3D.productStock[0][9] = new[] { "10", "Nut", "M8", "Bobs", "7", "5", today, "2" };
 			Ui.Click(this.form, "jButton1");
-			Assert.Equal(new[] { new[] { "1", "Bolt", "M6", "Acme", "12", "5" } }, Ui.Until(() => Ui.Rows(this.form, "table1"), rows => rows[0][5] == "5"));
+			Assert.Equal(new[] { new[] { "1", "Bolt", "M6", "Acme", "12", "5" }, new[] { "10", "Nut", "M8", "Bobs", "5", "2" } }, Ui.Until(() => Ui.Rows(this.form, "table1"), rows => rows[0][5] == "5"));
 		}
 
 		[Fact]
@@ -113,6 +134,11 @@ namespace prog2exer1.tests
 			Ui.Until(() => Ui.Text(this.form, "laborCost"), labor => labor == "25");
 			Assert.Equal(new[] { "25", "10", "7" }, Ui.Texts(this.form, "laborCost", "overheadCost", "desiredProfit"));
 			Assert.Equal(new[] { 25, 10, 7, 3 }, new[] { ProductForm.labor, ProductForm.overhead, ProductForm.desired, CustomerForm.invoice });
+
+			File.Delete(Ui.ValuesFile);
+			Directory.CreateDirectory(Ui.ValuesFile);
+			Ui.Click(this.form, "jButton2");
+			Assert.Equal("Values: Not saved", Ui.Dialog());
 		}
 
 		[Fact]
@@ -141,8 +167,18 @@ namespace prog2exer1.tests
 			ProductForm next = Ui.OpenProductForm();
 			Assert.Equal(record, Array3D.productStock[0][0]);
 			Assert.All(Array3D.productStock.SelectMany(product => product).Skip(1), empty => Assert.Equal(new string[8], empty));
+			Assert.Equal(new[] { new[] { "1", "Bolt", "M6", "Acme", "12", "0" } }, Ui.Rows(next, "table1"));
+			Assert.Equal("2", Ui.Run(() => Ui.Text(next, "productID")));
+			Ui.AddProduct(next, "Nut", "M8", "Bobs", "7", "5");
+			Assert.Equal(record, Array3D.productStock[0][0]);
+			Assert.Equal("2", Array3D.productStock[0][1][0]);
 			Ui.Click(next, "jButton1");
-			Assert.Equal(new[] { new[] { "1", "Bolt", "M6", "Acme", "12", "0" } }, Ui.Until(() => Ui.Rows(next, "table1"), rows => rows.Length == 1));
+			Assert.Equal(new[] { new[] { "1", "Bolt", "M6", "Acme", "12", "0" }, new[] { "2", "Nut", "M8", "Bobs", "7", "0" } }, Ui.Until(() => Ui.Rows(next, "table1"), rows => rows.Length == 2));
+
+			File.Delete(Ui.ProductsFile);
+			Directory.CreateDirectory(Ui.ProductsFile);
+			Ui.AddProduct(next, "Pin", "P2", "Acme", "3", "4");
+			Assert.Equal("Products: Not saved", Ui.Dialog());
 		}
 
 		[Fact]

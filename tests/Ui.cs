@@ -74,8 +74,14 @@ namespace prog2exer1.tests
 			{
 				Start();
 			}
-			File.Delete(ProductsFile);
-			File.Delete(ValuesFile);
+			foreach (string file in new[] { ProductsFile, ValuesFile })
+			{
+				if (Directory.Exists(file))
+				{
+					Directory.Delete(file);
+				}
+				File.Delete(file);
+			}
 			Run(() =>
 			{
 				Application.OpenForms.Cast<Form>().ToList().ForEach(form => form.Hide());
@@ -91,7 +97,7 @@ namespace prog2exer1.tests
 		{
 			ProductForm form = Run(() => new ProductForm());
 			Run(() => form.setVisible(true));
-			Until(() => Text(form, "productID"), id => id == "1");
+			Until(() => Text(form, "productID"), id => id != "");
 			return form;
 		}
 

@@ -123,6 +123,11 @@ namespace prog2exer1
 			int width = screenSize.width;
 			this.setLocation(width - this.getWidth(), 0);
 			ProductForm.readcsvProducts();
+			while (this.id < 10 && global::prog2exer1.Array3D.productStock[0][this.id][0] != null)
+			{
+				this.idchecker[this.id] = 0;
+				this.id++;
+			}
 		}
 
 		/// <summary> Method to get order qty.</summary>
@@ -176,6 +181,7 @@ namespace prog2exer1
 			}
 			catch (java.lang.Exception)
 			{
+				javax.swing.JOptionPane.showMessageDialog((java.awt.Component)null, (object)"Not saved", "Products", javax.swing.JOptionPane.ERROR_MESSAGE);
 			}
 		}
 
@@ -200,6 +206,7 @@ namespace prog2exer1
 			}
 			catch (java.lang.Exception)
 			{
+				javax.swing.JOptionPane.showMessageDialog((java.awt.Component)null, (object)"Not saved", "Values", javax.swing.JOptionPane.ERROR_MESSAGE);
 			}
 		}
 
@@ -358,6 +365,7 @@ namespace prog2exer1
 				java.util.Date date = new java.util.Date();
 				java.text.SimpleDateFormat dateFormat = new java.text.SimpleDateFormat("dd/MM/yyyy");
 				string dateReceived = dateFormat.format(date);
+				this.temp2 = -1;
 				for (int stock = 0; stock < 5; stock++)
 				{
 					java.lang.System.@out.println("x:" + stock);
@@ -368,6 +376,11 @@ namespace prog2exer1
 						java.lang.System.@out.println("Stock #:" + this.temp2);
 						break;
 					}
+				}
+				if (this.temp2 < 0)
+				{
+					this.messagebox("Full", "Record");
+					return;
 				}
 				this.productDateReceived.setText(dateReceived);
 				string[] row = new string[8]
@@ -414,6 +427,7 @@ namespace prog2exer1
 				java.util.Date date = new java.util.Date();
 				java.text.SimpleDateFormat dateFormat = new java.text.SimpleDateFormat("dd/MM/yyyy");
 				string dateReceived = dateFormat.format(date);
+				this.temp = 0;
 				for (int index = 0; index < 10; index++)
 				{
 					if (this.idchecker[index] > 0)
@@ -422,6 +436,11 @@ namespace prog2exer1
 						this.idchecker[index] = 0;
 						break;
 					}
+				}
+				if (this.temp == 0)
+				{
+					this.messagebox("Full", "Record");
+					return;
 				}
 				this.productID.setText(java.lang.String.valueOf(this.temp));
 				this.productDateReceived.setText(dateReceived);
@@ -487,11 +506,12 @@ namespace prog2exer1
 		private void formWindowOpened(java.awt.@event.WindowEvent evt)
 		{
 			this.productID.setEditable(false);
-			this.productID.setText("1");
+			this.productID.setText(java.lang.String.valueOf(this.id + 1));
 			javax.swing.table.DefaultTableModel productModel = (javax.swing.table.DefaultTableModel)ProductForm.table1.getModel();
 			javax.swing.table.DefaultTableModel stockModel = (javax.swing.table.DefaultTableModel)ProductForm.table2.getModel();
 			productModel.setRowCount(0);
 			stockModel.setRowCount(0);
+			ProductForm.refreshTable();
 		}
 
 		/// <summary>
@@ -867,14 +887,14 @@ namespace prog2exer1
 			for (int product = 0; product < 10; product++)
 			{
 				string productId = global::prog2exer1.Array3D.productStock[0][product][0];
-				if (productId != null && java.lang.String.instancehelper_length(productId) == 1)
+				if (productId != null && !java.lang.String.instancehelper_equals(productId, "null"))
 				{
 					int totalQuantity = 0;
 					int totalOrders = 0;
 					for (int stock = 0; stock < 5; stock++)
 					{
 						string stockId = global::prog2exer1.Array3D.productStock[stock][product][0];
-						if (stockId != null && java.lang.String.instancehelper_length(stockId) == 1)
+						if (stockId != null && !java.lang.String.instancehelper_equals(stockId, "null"))
 						{
 							totalQuantity += java.lang.Integer.parseInt(global::prog2exer1.Array3D.productStock[stock][product][4]);
 						}
@@ -882,7 +902,7 @@ namespace prog2exer1
 					for (int stock = 0; stock < 5; stock++)
 					{
 						string stockId = global::prog2exer1.Array3D.productStock[stock][product][0];
-						if (stockId != null && java.lang.String.instancehelper_length(stockId) == 1)
+						if (stockId != null && !java.lang.String.instancehelper_equals(stockId, "null"))
 						{
 							totalOrders += java.lang.Integer.parseInt(global::prog2exer1.Array3D.productStock[stock][product][7]);
 						}
@@ -943,7 +963,7 @@ namespace prog2exer1
 			javax.swing.table.DefaultTableModel model = (javax.swing.table.DefaultTableModel)ProductForm.table2.getModel();
 			model.setRowCount(0);
 			string productId = global::prog2exer1.Array3D.productStock[0][global::prog2exer1.Array3D.firstRow][0];
-			if (productId != null && java.lang.String.instancehelper_length(productId) == 1)
+			if (productId != null && !java.lang.String.instancehelper_equals(productId, "null"))
 			{
 				for (int stock = 0; stock < 5; stock++)
 				{
