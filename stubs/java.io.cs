@@ -105,6 +105,11 @@ namespace java.io
 				throw new FileNotFoundException(fileName + " (" + e.Message + ")");
 			}
 		}
+
+		public virtual void close()
+		{
+			this.text.Dispose();
+		}
 	}
 
 	public class FileReader : Reader

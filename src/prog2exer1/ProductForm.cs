@@ -823,6 +823,7 @@ namespace prog2exer1
 				{
 					values = java.lang.String.instancehelper_split(line, ",");
 				}
+				reader.close();
 			}
 			catch (java.lang.Exception)
 			{
@@ -934,6 +935,7 @@ namespace prog2exer1
 				{
 					values = java.lang.String.instancehelper_split(line, ",");
 				}
+				reader.close();
 			}
 			catch (java.lang.Exception)
 			{
