@@ -1,9 +1,7 @@
 using IKVM.Attributes;
 using IKVM.Runtime;
 using java.lang;
-using System;
 using System.Runtime.CompilerServices;
-using Type = System.Type;
 
 namespace prog2exer1
 {
@@ -19,17 +17,7 @@ namespace prog2exer1
         {
             // Dimensions map to productStock[x][y][z], so x is the place index, y the product row
             // and z the field index within a record.
-            int num = x;
-            int num2 = y;
-            int num3 = z;
-            int[] array = new int[3];
-            int num4 = num3;
-            array[2] = num4;
-            num4 = num2;
-            array[1] = num4;
-            num4 = num;
-            array[0] = num4;
-            productStock = (string[][][])ByteCodeHelper.multianewarray(typeof(string[][][]).TypeHandle, array);
+            productStock = (string[][][])ByteCodeHelper.multianewarray(typeof(string[][][]).TypeHandle, new int[] { x, y, z });
         }
 
         [LineNumberTable(new byte[]
@@ -93,12 +81,12 @@ namespace prog2exer1
         {
             // Sized from the first record, but only eight fields are filled; any beyond that stay
             // null.
-            string[] array = new string[productStock[0][0].Length];
+            string[] record = new string[productStock[0][0].Length];
             for (int i = 0; i < 8; i++)
             {
-                array[i] = productStock[x][selectRow][i];
+                record[i] = productStock[x][selectRow][i];
             }
-            return array;
+            return record;
         }
 
         [LineNumberTable(new byte[]
@@ -109,17 +97,17 @@ namespace prog2exer1
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual string totalQuantity(int selectRow)
         {
-            int num = 0;
+            int quantity = 0;
             for (int i = 0; i < 5; i++)
             {
                 // Skips both unset records and ones holding the text "null"; field 4 must
                 // otherwise parse as an integer.
                 if (productStock[i][selectRow][0] != null && !(productStock[i][selectRow][0] == "null"))
                 {
-                    num += Integer.parseInt(productStock[i][selectRow][4]);
+                    quantity += Integer.parseInt(productStock[i][selectRow][4]);
                 }
             }
-            return java.lang.String.valueOf(num);
+            return java.lang.String.valueOf(quantity);
         }
 
         [LineNumberTable(new byte[]
@@ -130,16 +118,16 @@ namespace prog2exer1
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual string totalCost(int selectRow)
         {
-            int num = 0;
+            int cost = 0;
             for (int i = 0; i < 5; i++)
             {
                 // Skips unset records and ones holding the text "null", as totalQuantity does.
                 if (productStock[i][selectRow][0] != null && !(productStock[i][selectRow][0] == "null"))
                 {
-                    num += Integer.parseInt(productStock[i][selectRow][5]);
+                    cost += Integer.parseInt(productStock[i][selectRow][5]);
                 }
             }
-            return java.lang.String.valueOf(num);
+            return java.lang.String.valueOf(cost);
         }
 
         [LineNumberTable(new byte[]
