@@ -2,22 +2,18 @@ using IKVM.Attributes;
 using ikvm.runtime;
 using java.lang;
 using System;
-using System.Runtime.CompilerServices;
-using Type = System.Type;
 
 internal class Module
 {
     [STAThread]
     public static int Main(string[] a)
     {
-        int result;
         try
         {
             // Registers this thread with the runtime before Java code runs.
             Startup.enterMainThread();
             prog2exer1.Prog2Exer1.main(Startup.glob(a, 0));
-            result = 0;
-            return result;
+            return 0;
         }
         catch (System.Exception e)
         {
@@ -26,8 +22,7 @@ internal class Module
             System.Exception ex = Util.mapException(e);
             Thread currentThread = Thread.currentThread();
             currentThread.getThreadGroup().uncaughtException(currentThread, ex);
-            result = 1;
-            return result;
+            return 1;
         }
         finally
         {
