@@ -39,7 +39,7 @@ namespace prog2exer1
 		/// </summary>
 		private void messagebox(string message, string title)
 		{
-			javax.swing.JOptionPane.showMessageDialog((java.awt.Component)null, (object)message, title, javax.swing.JOptionPane.INFORMATION_MESSAGE);
+			javax.swing.JOptionPane.showMessageDialog(null, message, title, javax.swing.JOptionPane.INFORMATION_MESSAGE);
 		}
 
 		/// <summary>

@@ -146,7 +146,7 @@ namespace prog2exer1
 				{
 					for (int field = 0; field < 8; field++)
 					{
-						java.lang.System.@out.print(java.lang.String.valueOf((object)global::prog2exer1.Array3D.productStock[stock][product][field]) + " ");
+						java.lang.System.@out.print(java.lang.String.valueOf(global::prog2exer1.Array3D.productStock[stock][product][field]) + " ");
 					}
 					java.lang.System.@out.println("" + stock + ":" + product);
 				}
@@ -176,12 +176,12 @@ namespace prog2exer1
 					builder.append("/");
 					builder.append(",");
 				}
-				((java.io.Writer)writer).write(builder.toString());
+				writer.write(builder.toString());
 				writer.close();
 			}
 			catch (java.lang.Exception)
 			{
-				javax.swing.JOptionPane.showMessageDialog((java.awt.Component)null, (object)"Not saved", "Products", javax.swing.JOptionPane.ERROR_MESSAGE);
+				javax.swing.JOptionPane.showMessageDialog(null, "Not saved", "Products", javax.swing.JOptionPane.ERROR_MESSAGE);
 			}
 		}
 
@@ -200,13 +200,13 @@ namespace prog2exer1
 				builder.append(",");
 				builder.append(global::prog2exer1.CustomerForm.invoice);
 				builder.append(",");
-				((java.io.Writer)writer).write(builder.toString());
+				writer.write(builder.toString());
 				writer.close();
 				java.lang.System.@out.println("Values Saved");
 			}
 			catch (java.lang.Exception)
 			{
-				javax.swing.JOptionPane.showMessageDialog((java.awt.Component)null, (object)"Not saved", "Values", javax.swing.JOptionPane.ERROR_MESSAGE);
+				javax.swing.JOptionPane.showMessageDialog(null, "Not saved", "Values", javax.swing.JOptionPane.ERROR_MESSAGE);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace prog2exer1
 
 		private void desiredProfitKeyTyped(java.awt.@event.KeyEvent evt)
 		{
-			int keyChar = evt.getKeyChar();
+			char keyChar = evt.getKeyChar();
 			if (keyChar == 8)
 			{
 				if (ProductForm.desired > 0)
@@ -238,9 +238,9 @@ namespace prog2exer1
 				java.lang.System.@out.println(ProductForm.desired);
 				return;
 			}
-			if (java.lang.Character.isDigit((char)keyChar))
+			if (java.lang.Character.isDigit(keyChar))
 			{
-				int numericValue = java.lang.Character.getNumericValue((char)keyChar);
+				int numericValue = java.lang.Character.getNumericValue(keyChar);
 				ProductForm.desired = ProductForm.desired * 10 + numericValue;
 				java.lang.System.@out.println(ProductForm.desired);
 				return;
@@ -250,7 +250,7 @@ namespace prog2exer1
 
 		private void overheadCostKeyTyped(java.awt.@event.KeyEvent evt)
 		{
-			int keyChar = evt.getKeyChar();
+			char keyChar = evt.getKeyChar();
 			if (keyChar == 8)
 			{
 				if (ProductForm.overhead > 0)
@@ -260,9 +260,9 @@ namespace prog2exer1
 				java.lang.System.@out.println(ProductForm.overhead);
 				return;
 			}
-			if (java.lang.Character.isDigit((char)keyChar))
+			if (java.lang.Character.isDigit(keyChar))
 			{
-				int numericValue = java.lang.Character.getNumericValue((char)keyChar);
+				int numericValue = java.lang.Character.getNumericValue(keyChar);
 				ProductForm.overhead = ProductForm.overhead * 10 + numericValue;
 				java.lang.System.@out.println(ProductForm.overhead);
 				return;
@@ -272,7 +272,7 @@ namespace prog2exer1
 
 		private void laborCostKeyTyped(java.awt.@event.KeyEvent evt)
 		{
-			int keyChar = evt.getKeyChar();
+			char keyChar = evt.getKeyChar();
 			if (keyChar == 8)
 			{
 				if (ProductForm.labor > 0)
@@ -282,9 +282,9 @@ namespace prog2exer1
 				java.lang.System.@out.println(ProductForm.labor);
 				return;
 			}
-			if (java.lang.Character.isDigit((char)keyChar))
+			if (java.lang.Character.isDigit(keyChar))
 			{
-				int numericValue = java.lang.Character.getNumericValue((char)keyChar);
+				int numericValue = java.lang.Character.getNumericValue(keyChar);
 				ProductForm.labor = ProductForm.labor * 10 + numericValue;
 				java.lang.System.@out.println(ProductForm.labor);
 				return;
@@ -298,8 +298,8 @@ namespace prog2exer1
 
 		private void productTotalCostAdditionKeyTyped(java.awt.@event.KeyEvent evt)
 		{
-			int keyChar = evt.getKeyChar();
-			if (!java.lang.Character.isDigit((char)keyChar))
+			char keyChar = evt.getKeyChar();
+			if (!java.lang.Character.isDigit(keyChar))
 			{
 				evt.consume();
 			}
@@ -307,8 +307,8 @@ namespace prog2exer1
 
 		private void productQuantityAdditionKeyTyped(java.awt.@event.KeyEvent evt)
 		{
-			int keyChar = evt.getKeyChar();
-			if (!java.lang.Character.isDigit((char)keyChar))
+			char keyChar = evt.getKeyChar();
+			if (!java.lang.Character.isDigit(keyChar))
 			{
 				evt.consume();
 			}
@@ -344,7 +344,7 @@ namespace prog2exer1
 					}
 					string[] row = ProductForm.arr.getRow(selectedRow, stock);
 					row[4] = java.lang.String.valueOf(java.lang.Integer.parseInt(row[4]) - java.lang.Integer.parseInt(row[7]));
-					stockModel.addRow((object[])row);
+					stockModel.addRow(row);
 				}
 			}
 			catch (System.IndexOutOfRangeException)
@@ -369,7 +369,7 @@ namespace prog2exer1
 				for (int stock = 0; stock < 5; stock++)
 				{
 					java.lang.System.@out.println("x:" + stock);
-					java.lang.System.@out.println("Get Row:" + java.lang.String.valueOf((object)ProductForm.arr.getRow(selectedRow, stock)[0]));
+					java.lang.System.@out.println("Get Row:" + java.lang.String.valueOf(ProductForm.arr.getRow(selectedRow, stock)[0]));
 					if (ProductForm.arr.getRow(selectedRow, stock)[0] == null)
 					{
 						this.temp2 = stock;
@@ -402,7 +402,7 @@ namespace prog2exer1
 					{
 						break;
 					}
-					stockModel.addRow((object[])ProductForm.arr.getRow(selectedRow, stock));
+					stockModel.addRow(ProductForm.arr.getRow(selectedRow, stock));
 				}
 				this.productQuantity.setText(ProductForm.arr.totalQuantity(selectedRow));
 				this.productTotalCost.setText(ProductForm.arr.totalCost(selectedRow));
@@ -464,7 +464,7 @@ namespace prog2exer1
 					this.productQuantity.getText(),
 					"0"
 				};
-				productModel.addRow((object[])productRow);
+				productModel.addRow(productRow);
 				ProductForm.arr.assign(this.id, stockRow, 0);
 				this.messagebox("Saved", "Record");
 				this.productID.setText(java.lang.String.valueOf(java.lang.Integer.parseInt(this.productID.getText()) + 1));
@@ -479,8 +479,8 @@ namespace prog2exer1
 
 		private void productTotalCostKeyTyped(java.awt.@event.KeyEvent evt)
 		{
-			int keyChar = evt.getKeyChar();
-			if (!java.lang.Character.isDigit((char)keyChar))
+			char keyChar = evt.getKeyChar();
+			if (!java.lang.Character.isDigit(keyChar))
 			{
 				evt.consume();
 			}
@@ -488,8 +488,8 @@ namespace prog2exer1
 
 		private void productQuantityKeyTyped(java.awt.@event.KeyEvent evt)
 		{
-			int keyChar = evt.getKeyChar();
-			if (!java.lang.Character.isDigit((char)keyChar))
+			char keyChar = evt.getKeyChar();
+			if (!java.lang.Character.isDigit(keyChar))
 			{
 				evt.consume();
 			}
@@ -861,7 +861,7 @@ namespace prog2exer1
 				{
 					for (int fieldIndex = 0; fieldIndex < 8; fieldIndex++)
 					{
-						java.lang.System.@out.print(java.lang.String.valueOf((object)global::prog2exer1.Array3D.productStock[stockIndex][productIndex][fieldIndex]) + " ");
+						java.lang.System.@out.print(java.lang.String.valueOf(global::prog2exer1.Array3D.productStock[stockIndex][productIndex][fieldIndex]) + " ");
 					}
 					java.lang.System.@out.println("" + stockIndex + ":" + productIndex);
 				}
@@ -874,7 +874,7 @@ namespace prog2exer1
 		/// </summary>
 		private void messagebox(string message, string title)
 		{
-			javax.swing.JOptionPane.showMessageDialog((java.awt.Component)null, (object)message, title, javax.swing.JOptionPane.INFORMATION_MESSAGE);
+			javax.swing.JOptionPane.showMessageDialog(null, message, title, javax.swing.JOptionPane.INFORMATION_MESSAGE);
 		}
 
 		/// <summary>
@@ -917,9 +917,9 @@ namespace prog2exer1
 						global::prog2exer1.Array3D.productStock[0][product][2],
 						global::prog2exer1.Array3D.productStock[0][product][3],
 						java.lang.String.valueOf(available),
-						java.lang.String.valueOf((object)global::prog2exer1.Array3D.refreshOrders(product))
+						java.lang.String.valueOf(global::prog2exer1.Array3D.refreshOrders(product))
 					};
-					model.addRow((object[])row);
+					model.addRow(row);
 				}
 			}
 		}
@@ -975,7 +975,7 @@ namespace prog2exer1
 					}
 					string[] row = ProductForm.arr.getRow(global::prog2exer1.Array3D.firstRow, stock);
 					row[4] = java.lang.String.valueOf(java.lang.Integer.parseInt(row[4]) - java.lang.Integer.parseInt(row[7]));
-					model.addRow((object[])row);
+					model.addRow(row);
 				}
 			}
 		}
@@ -995,19 +995,19 @@ namespace prog2exer1
 			}
 			catch (java.lang.ClassNotFoundException ex)
 			{
-				java.util.logging.Logger.getLogger(ikvm.@internal.ClassLiteral<ProductForm>.Value.getName(), ProductForm.getLoggerCallerID()).log(java.util.logging.Level.SEVERE, (string)null, ex);
+				java.util.logging.Logger.getLogger(ikvm.@internal.ClassLiteral<ProductForm>.Value.getName(), ProductForm.getLoggerCallerID()).log(java.util.logging.Level.SEVERE, null, ex);
 			}
 			catch (java.lang.InstantiationException ex)
 			{
-				java.util.logging.Logger.getLogger(ikvm.@internal.ClassLiteral<ProductForm>.Value.getName(), ProductForm.getLoggerCallerID()).log(java.util.logging.Level.SEVERE, (string)null, ex);
+				java.util.logging.Logger.getLogger(ikvm.@internal.ClassLiteral<ProductForm>.Value.getName(), ProductForm.getLoggerCallerID()).log(java.util.logging.Level.SEVERE, null, ex);
 			}
 			catch (java.lang.IllegalAccessException ex)
 			{
-				java.util.logging.Logger.getLogger(ikvm.@internal.ClassLiteral<ProductForm>.Value.getName(), ProductForm.getLoggerCallerID()).log(java.util.logging.Level.SEVERE, (string)null, ex);
+				java.util.logging.Logger.getLogger(ikvm.@internal.ClassLiteral<ProductForm>.Value.getName(), ProductForm.getLoggerCallerID()).log(java.util.logging.Level.SEVERE, null, ex);
 			}
 			catch (javax.swing.UnsupportedLookAndFeelException ex)
 			{
-				java.util.logging.Logger.getLogger(ikvm.@internal.ClassLiteral<ProductForm>.Value.getName(), ProductForm.getLoggerCallerID()).log(java.util.logging.Level.SEVERE, (string)null, ex);
+				java.util.logging.Logger.getLogger(ikvm.@internal.ClassLiteral<ProductForm>.Value.getName(), ProductForm.getLoggerCallerID()).log(java.util.logging.Level.SEVERE, null, ex);
 			}
 			java.awt.EventQueue.invokeLater(new ProductForm.FormLauncher());
 		}
