@@ -8,8 +8,12 @@ namespace javax.swing
 {
 	public class GroupLayout : java.lang.Object
 	{
-		/// <summary>The size a group or gap may grow to; -1 and -2 stand for a default and the preferred size.</summary>
-		private const int MAX = 32767;
+		public const int DEFAULT_SIZE = -1;
+
+		public const int PREFERRED_SIZE = -2;
+
+		/// <summary>The size a group or gap may grow to.</summary>
+		private const int MAX = short.MaxValue;
 
 		public enum Alignment
 		{
@@ -112,7 +116,7 @@ namespace javax.swing
 				Size size = this.component.preferredSize();
 				this.pref = this.givenPref >= 0 ? this.givenPref : horizontal ? size.Width : size.Height;
 				this.min = this.givenMin >= 0 ? this.givenMin : this.pref;
-				this.max = this.givenMax >= 0 ? this.givenMax : this.givenMax == -1 && this.component.stretches() ? MAX : this.pref;
+				this.max = this.givenMax >= 0 ? this.givenMax : this.givenMax == DEFAULT_SIZE && this.component.stretches() ? MAX : this.pref;
 			}
 
 			internal override void place(bool horizontal, int origin, int size)
@@ -156,12 +160,12 @@ namespace javax.swing
 
 			public Group addComponent(java.awt.Component component)
 			{
-				return this.addComponent(component, -1, -1, -1);
+				return this.addComponent(component, DEFAULT_SIZE, DEFAULT_SIZE, DEFAULT_SIZE);
 			}
 
 			public Group addComponent(java.awt.Component component, Alignment alignment)
 			{
-				return this.addComponent(component, alignment, -1, -1, -1);
+				return this.addComponent(component, alignment, DEFAULT_SIZE, DEFAULT_SIZE, DEFAULT_SIZE);
 			}
 
 			public Group addComponent(java.awt.Component component, Alignment alignment, int min, int pref, int max)
@@ -189,7 +193,7 @@ namespace javax.swing
 			}
 
 			/// <summary>RELATED is a small fixed spacing, UNRELATED a larger one.</summary>
-			public Group addPreferredGap(LayoutStyle.ComponentPlacement type, int pref = -1, int max = -2)
+			public Group addPreferredGap(LayoutStyle.ComponentPlacement type, int pref = DEFAULT_SIZE, int max = PREFERRED_SIZE)
 			{
 				return this.addDefaultGap(type == LayoutStyle.ComponentPlacement.RELATED ? 6 : 12, pref, max);
 			}

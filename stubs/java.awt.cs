@@ -108,6 +108,8 @@ namespace java.awt.@event
 
 	public class KeyEvent : java.lang.Object
 	{
+		public const int VK_BACK_SPACE = 8;
+
 		private readonly KeyPressEventArgs key;
 
 		internal KeyEvent(KeyPressEventArgs key)

@@ -59,13 +59,13 @@ namespace prog2exer1
 			layout.setHorizontalGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
 				.addGroup(layout.createSequentialGroup()
 					.addGap(32, 32, 32)
-					.addComponent(this.orderButton, -2, 120, -2)
-					.addContainerGap(32, 32767)));
+					.addComponent(this.orderButton, javax.swing.GroupLayout.PREFERRED_SIZE, 120, javax.swing.GroupLayout.PREFERRED_SIZE)
+					.addContainerGap(32, short.MaxValue)));
 			layout.setVerticalGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
 				.addGroup(layout.createSequentialGroup()
 					.addGap(26, 26, 26)
 					.addComponent(this.orderButton)
-					.addContainerGap(26, 32767)));
+					.addContainerGap(26, short.MaxValue)));
 
 			this.pack();
 		}

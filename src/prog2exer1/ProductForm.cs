@@ -229,7 +229,7 @@ namespace prog2exer1
 		private void desiredProfitKeyTyped(java.awt.@event.KeyEvent evt)
 		{
 			char keyChar = evt.getKeyChar();
-			if (keyChar == 8)
+			if (keyChar == java.awt.@event.KeyEvent.VK_BACK_SPACE)
 			{
 				if (ProductForm.desired > 0)
 				{
@@ -251,7 +251,7 @@ namespace prog2exer1
 		private void overheadCostKeyTyped(java.awt.@event.KeyEvent evt)
 		{
 			char keyChar = evt.getKeyChar();
-			if (keyChar == 8)
+			if (keyChar == java.awt.@event.KeyEvent.VK_BACK_SPACE)
 			{
 				if (ProductForm.overhead > 0)
 				{
@@ -273,7 +273,7 @@ namespace prog2exer1
 		private void laborCostKeyTyped(java.awt.@event.KeyEvent evt)
 		{
 			char keyChar = evt.getKeyChar();
-			if (keyChar == 8)
+			if (keyChar == java.awt.@event.KeyEvent.VK_BACK_SPACE)
 			{
 				if (ProductForm.labor > 0)
 				{
@@ -563,28 +563,28 @@ namespace prog2exer1
 
 			javax.swing.GroupLayout jFrame1Layout = new javax.swing.GroupLayout(this.jFrame1.getContentPane());
 			this.jFrame1.getContentPane().setLayout(jFrame1Layout);
-			jFrame1Layout.setHorizontalGroup(jFrame1Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, 32767));
-			jFrame1Layout.setVerticalGroup(jFrame1Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, 32767));
+			jFrame1Layout.setHorizontalGroup(jFrame1Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, short.MaxValue));
+			jFrame1Layout.setVerticalGroup(jFrame1Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, short.MaxValue));
 
 			javax.swing.GroupLayout jFrame2Layout = new javax.swing.GroupLayout(this.jFrame2.getContentPane());
 			this.jFrame2.getContentPane().setLayout(jFrame2Layout);
-			jFrame2Layout.setHorizontalGroup(jFrame2Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, 32767));
-			jFrame2Layout.setVerticalGroup(jFrame2Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, 32767));
+			jFrame2Layout.setHorizontalGroup(jFrame2Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, short.MaxValue));
+			jFrame2Layout.setVerticalGroup(jFrame2Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, short.MaxValue));
 
 			javax.swing.GroupLayout jFrame3Layout = new javax.swing.GroupLayout(this.jFrame3.getContentPane());
 			this.jFrame3.getContentPane().setLayout(jFrame3Layout);
-			jFrame3Layout.setHorizontalGroup(jFrame3Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, 32767));
-			jFrame3Layout.setVerticalGroup(jFrame3Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, 32767));
+			jFrame3Layout.setHorizontalGroup(jFrame3Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, short.MaxValue));
+			jFrame3Layout.setVerticalGroup(jFrame3Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, short.MaxValue));
 
 			javax.swing.GroupLayout jFrame4Layout = new javax.swing.GroupLayout(this.jFrame4.getContentPane());
 			this.jFrame4.getContentPane().setLayout(jFrame4Layout);
-			jFrame4Layout.setHorizontalGroup(jFrame4Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, 32767));
-			jFrame4Layout.setVerticalGroup(jFrame4Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, 32767));
+			jFrame4Layout.setHorizontalGroup(jFrame4Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, short.MaxValue));
+			jFrame4Layout.setVerticalGroup(jFrame4Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, short.MaxValue));
 
 			javax.swing.GroupLayout jFrame5Layout = new javax.swing.GroupLayout(this.jFrame5.getContentPane());
 			this.jFrame5.getContentPane().setLayout(jFrame5Layout);
-			jFrame5Layout.setHorizontalGroup(jFrame5Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, 32767));
-			jFrame5Layout.setVerticalGroup(jFrame5Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, 32767));
+			jFrame5Layout.setHorizontalGroup(jFrame5Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 400, short.MaxValue));
+			jFrame5Layout.setVerticalGroup(jFrame5Layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING).addGap(0, 300, short.MaxValue));
 
 			this.setDefaultCloseOperation(javax.swing.JFrame.EXIT_ON_CLOSE);
 			this.addWindowListener(new ProductForm.FormWindowListener(this));
@@ -686,7 +686,7 @@ namespace prog2exer1
 						.addGroup(layout.createSequentialGroup()
 							.addGap(84, 84, 84)
 							.addComponent(this.jLabel1)
-							.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, 102, 32767))
+							.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, 102, short.MaxValue))
 						.addGroup(layout.createSequentialGroup()
 							.addGap(32, 32, 32)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
@@ -705,8 +705,8 @@ namespace prog2exer1
 							.addGap(31, 31, 31)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
 								.addGroup(layout.createSequentialGroup()
-									.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, 113, 32767)
-									.addComponent(this.jButton1, -2, 91, -2)
+									.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, 113, short.MaxValue)
+									.addComponent(this.jButton1, javax.swing.GroupLayout.PREFERRED_SIZE, 91, javax.swing.GroupLayout.PREFERRED_SIZE)
 									.addGap(8, 8, 8))
 								.addGroup(layout.createSequentialGroup()
 									.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
@@ -719,26 +719,26 @@ namespace prog2exer1
 											.addComponent(this.productDescription, javax.swing.GroupLayout.Alignment.LEADING)
 											.addComponent(this.productSupplier, javax.swing.GroupLayout.Alignment.LEADING)
 											.addComponent(this.productDateReceived, javax.swing.GroupLayout.Alignment.LEADING)
-											.addComponent(this.stockinButton, javax.swing.GroupLayout.Alignment.LEADING, -1, -1, 32767))
+											.addComponent(this.stockinButton, javax.swing.GroupLayout.Alignment.LEADING, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, short.MaxValue))
 										.addGroup(layout.createSequentialGroup()
 											.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING, false)
-												.addComponent(this.productTotalCost, -1, 60, 32767)
+												.addComponent(this.productTotalCost, javax.swing.GroupLayout.DEFAULT_SIZE, 60, short.MaxValue)
 												.addComponent(this.productQuantity))
 											.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED)
 											.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING, false)
 												.addGroup(layout.createSequentialGroup()
 													.addComponent(this.jLabel6)
 													.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED)
-													.addComponent(this.productQuantityAddition, -2, 40, -2))
+													.addComponent(this.productQuantityAddition, javax.swing.GroupLayout.PREFERRED_SIZE, 40, javax.swing.GroupLayout.PREFERRED_SIZE))
 												.addGroup(layout.createSequentialGroup()
 													.addComponent(this.jLabel10)
-													.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, -1, 32767)
-													.addComponent(this.productTotalCostAddition, -2, 40, -2))))
+													.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, javax.swing.GroupLayout.DEFAULT_SIZE, short.MaxValue)
+													.addComponent(this.productTotalCostAddition, javax.swing.GroupLayout.PREFERRED_SIZE, 40, javax.swing.GroupLayout.PREFERRED_SIZE))))
 										.addComponent(this.jButton3))
-									.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, -1, 32767)))))
+									.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, javax.swing.GroupLayout.DEFAULT_SIZE, short.MaxValue)))))
 					.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
-						.addComponent(this.jScrollPane1, -2, -1, -2)
-						.addComponent(this.jScrollPane2, -2, -1, -2))
+						.addComponent(this.jScrollPane1, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
+						.addComponent(this.jScrollPane2, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE))
 					.addGap(41, 41, 41)));
 			layout.setVerticalGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
 				.addGroup(layout.createSequentialGroup()
@@ -748,37 +748,37 @@ namespace prog2exer1
 							.addComponent(this.jLabel1)
 							.addGap(39, 39, 39)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
-								.addComponent(this.productID, -2, -1, -2)
+								.addComponent(this.productID, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
 								.addComponent(this.jLabel2))
 							.addGap(18, 18, 18)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
 								.addComponent(this.jLabel3)
-								.addComponent(this.productType, -2, -1, -2))
+								.addComponent(this.productType, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE))
 							.addGap(18, 18, 18)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
 								.addComponent(this.jLabel4)
-								.addComponent(this.productDescription, -2, -1, -2))
+								.addComponent(this.productDescription, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE))
 							.addGap(18, 18, 18)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
 								.addComponent(this.jLabel5)
-								.addComponent(this.productSupplier, -2, -1, -2)))
-						.addComponent(this.jScrollPane1, -2, 0, 32767))
+								.addComponent(this.productSupplier, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)))
+						.addComponent(this.jScrollPane1, javax.swing.GroupLayout.PREFERRED_SIZE, 0, short.MaxValue))
 					.addGap(18, 18, 18)
 					.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
 						.addComponent(this.jLabel7)
-						.addComponent(this.productQuantity, -2, -1, -2)
-						.addComponent(this.productQuantityAddition, -2, -1, -2)
+						.addComponent(this.productQuantity, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
+						.addComponent(this.productQuantityAddition, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
 						.addComponent(this.jLabel6))
 					.addGap(18, 18, 18)
 					.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
 						.addComponent(this.jLabel8)
-						.addComponent(this.productTotalCost, -2, -1, -2)
-						.addComponent(this.productTotalCostAddition, -2, -1, -2)
+						.addComponent(this.productTotalCost, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
+						.addComponent(this.productTotalCostAddition, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
 						.addComponent(this.jLabel10))
 					.addGap(18, 18, 18)
 					.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
 						.addComponent(this.jLabel9)
-						.addComponent(this.productDateReceived, -2, -1, -2))
+						.addComponent(this.productDateReceived, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE))
 					.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.UNRELATED)
 					.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
 						.addGroup(layout.createSequentialGroup()
@@ -788,22 +788,22 @@ namespace prog2exer1
 								.addComponent(this.jButton1))
 							.addGap(49, 49, 49)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
-								.addComponent(ProductForm.laborCost, -2, -1, -2)
+								.addComponent(ProductForm.laborCost, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
 								.addComponent(this.jLabel11))
 							.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.UNRELATED)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
-								.addComponent(ProductForm.overheadCost, -2, -1, -2)
+								.addComponent(ProductForm.overheadCost, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
 								.addComponent(this.jLabel12))
 							.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.UNRELATED)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
-								.addComponent(ProductForm.desiredProfit, -2, -1, -2)
+								.addComponent(ProductForm.desiredProfit, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
 								.addComponent(this.jLabel13))
 							.addGap(18, 18, 18)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
 								.addComponent(this.jButton2)
 								.addComponent(this.jButton3)))
-						.addComponent(this.jScrollPane2, -2, 187, -2))
-					.addContainerGap(43, 32767)));
+						.addComponent(this.jScrollPane2, javax.swing.GroupLayout.PREFERRED_SIZE, 187, javax.swing.GroupLayout.PREFERRED_SIZE))
+					.addContainerGap(43, short.MaxValue)));
 
 			this.pack();
 		}
