@@ -114,7 +114,7 @@ namespace prog2exer1.tests
 			Array3D.productStock[0][0][7] = "4";
 			Array3D.productStock[1][0] = new[] { "1", "Bolt", "M6", "Acme", "5", "9", today, "1" };
 			Array3D.productStock[0][9] = new[] { "10", "Nut", "M8", "Bobs", "7", "5", today, "2" };
-			Ui.Click(this.form, "jButton1");
+			Ui.Click(this.form, "refreshButton");
 			Assert.Equal(new[] { new[] { "1", "Bolt", "M6", "Acme", "12", "5" }, new[] { "10", "Nut", "M8", "Bobs", "5", "2" } }, Ui.Until(() => Ui.Rows(this.form, "table1"), rows => rows[0][5] == "5"));
 		}
 
@@ -125,19 +125,19 @@ namespace prog2exer1.tests
 			Ui.Type(this.form, "overheadCost", "10", "10");
 			Ui.Type(this.form, "desiredProfit", "7", "7");
 			CustomerForm.invoice = 3;
-			Ui.Click(this.form, "jButton2");
+			Ui.Click(this.form, "saveValuesButton");
 			Assert.Equal("25,10,7,3,", Ui.Until(() => File.Exists(Ui.ValuesFile) ? File.ReadAllText(Ui.ValuesFile) : "", text => text != ""));
 
 			Ui.Fill(this.form, "laborCost", "", "overheadCost", "", "desiredProfit", "");
 			ProductForm.labor = ProductForm.overhead = ProductForm.desired = CustomerForm.invoice = 0;
-			Ui.Click(this.form, "jButton3");
+			Ui.Click(this.form, "loadValuesButton");
 			Ui.Until(() => Ui.Text(this.form, "laborCost"), labor => labor == "25");
 			Assert.Equal(new[] { "25", "10", "7" }, Ui.Texts(this.form, "laborCost", "overheadCost", "desiredProfit"));
 			Assert.Equal(new[] { 25, 10, 7, 3 }, new[] { ProductForm.labor, ProductForm.overhead, ProductForm.desired, CustomerForm.invoice });
 
 			File.Delete(Ui.ValuesFile);
 			Directory.CreateDirectory(Ui.ValuesFile);
-			Ui.Click(this.form, "jButton2");
+			Ui.Click(this.form, "saveValuesButton");
 			Assert.Equal("Values: Not saved", Ui.Dialog());
 		}
 
@@ -172,7 +172,7 @@ namespace prog2exer1.tests
 			Ui.AddProduct(next, "Nut", "M8", "Bobs", "7", "5");
 			Assert.Equal(record, Array3D.productStock[0][0]);
 			Assert.Equal("2", Array3D.productStock[0][1][0]);
-			Ui.Click(next, "jButton1");
+			Ui.Click(next, "refreshButton");
 			Assert.Equal(new[] { new[] { "1", "Bolt", "M6", "Acme", "12", "0" }, new[] { "2", "Nut", "M8", "Bobs", "7", "0" } }, Ui.Until(() => Ui.Rows(next, "table1"), rows => rows.Length == 2));
 
 			File.Delete(Ui.ProductsFile);

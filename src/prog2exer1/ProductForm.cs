@@ -9,9 +9,9 @@ namespace prog2exer1
 
 		internal int[] idchecker;
 
-		internal int temp;
+		internal int newId;
 
-		internal int temp2;
+		internal int freeStock;
 
 		internal static global::prog2exer1.Array3D arr;
 
@@ -25,11 +25,11 @@ namespace prog2exer1
 
 		public static javax.swing.JTextField desiredProfit;
 
-		private javax.swing.JButton jButton1;
+		private javax.swing.JButton refreshButton;
 
-		private javax.swing.JButton jButton2;
+		private javax.swing.JButton saveValuesButton;
 
-		private javax.swing.JButton jButton3;
+		private javax.swing.JButton loadValuesButton;
 
 		private javax.swing.JFrame jFrame1;
 
@@ -210,17 +210,17 @@ namespace prog2exer1
 			}
 		}
 
-		private void jButton3ActionPerformed(java.awt.@event.ActionEvent evt)
+		private void loadValuesButtonActionPerformed(java.awt.@event.ActionEvent evt)
 		{
 			this.readValues();
 		}
 
-		private void jButton2ActionPerformed(java.awt.@event.ActionEvent evt)
+		private void saveValuesButtonActionPerformed(java.awt.@event.ActionEvent evt)
 		{
 			ProductForm.saveValues();
 		}
 
-		private void jButton1ActionPerformed(java.awt.@event.ActionEvent evt)
+		private void refreshButtonActionPerformed(java.awt.@event.ActionEvent evt)
 		{
 			ProductForm.refreshTable();
 			java.lang.System.@out.println("Refreshed!");
@@ -365,19 +365,19 @@ namespace prog2exer1
 				java.util.Date date = new java.util.Date();
 				java.text.SimpleDateFormat dateFormat = new java.text.SimpleDateFormat("dd/MM/yyyy");
 				string dateReceived = dateFormat.format(date);
-				this.temp2 = -1;
+				this.freeStock = -1;
 				for (int stock = 0; stock < 5; stock++)
 				{
 					java.lang.System.@out.println("x:" + stock);
 					java.lang.System.@out.println("Get Row:" + java.lang.String.valueOf(ProductForm.arr.getRow(selectedRow, stock)[0]));
 					if (ProductForm.arr.getRow(selectedRow, stock)[0] == null)
 					{
-						this.temp2 = stock;
-						java.lang.System.@out.println("Stock #:" + this.temp2);
+						this.freeStock = stock;
+						java.lang.System.@out.println("Stock #:" + this.freeStock);
 						break;
 					}
 				}
-				if (this.temp2 < 0)
+				if (this.freeStock < 0)
 				{
 					this.messagebox("Full", "Record");
 					return;
@@ -394,7 +394,7 @@ namespace prog2exer1
 					this.productDateReceived.getText(),
 					"0"
 				};
-				ProductForm.arr.assign(selectedRow, row, this.temp2);
+				ProductForm.arr.assign(selectedRow, row, this.freeStock);
 				stockModel.setRowCount(0);
 				for (int stock = 0; stock < 5; stock++)
 				{
@@ -410,7 +410,7 @@ namespace prog2exer1
 				this.productQuantityAddition.setText("");
 				this.productTotalCostAddition.setText("");
 				ProductForm.writecsvProducts();
-				java.lang.System.@out.println("Temp2:" + this.temp2);
+				java.lang.System.@out.println("Temp2:" + this.freeStock);
 				this.messagebox("Saved", "Record");
 			}
 			else
@@ -427,22 +427,22 @@ namespace prog2exer1
 				java.util.Date date = new java.util.Date();
 				java.text.SimpleDateFormat dateFormat = new java.text.SimpleDateFormat("dd/MM/yyyy");
 				string dateReceived = dateFormat.format(date);
-				this.temp = 0;
+				this.newId = 0;
 				for (int index = 0; index < 10; index++)
 				{
 					if (this.idchecker[index] > 0)
 					{
-						this.temp = this.idchecker[index];
+						this.newId = this.idchecker[index];
 						this.idchecker[index] = 0;
 						break;
 					}
 				}
-				if (this.temp == 0)
+				if (this.newId == 0)
 				{
 					this.messagebox("Full", "Record");
 					return;
 				}
-				this.productID.setText(java.lang.String.valueOf(this.temp));
+				this.productID.setText(java.lang.String.valueOf(this.newId));
 				this.productDateReceived.setText(dateReceived);
 				string[] stockRow = new string[8]
 				{
@@ -557,9 +557,9 @@ namespace prog2exer1
 			this.jLabel11 = new javax.swing.JLabel();
 			this.jLabel12 = new javax.swing.JLabel();
 			this.jLabel13 = new javax.swing.JLabel();
-			this.jButton1 = new javax.swing.JButton();
-			this.jButton2 = new javax.swing.JButton();
-			this.jButton3 = new javax.swing.JButton();
+			this.refreshButton = new javax.swing.JButton();
+			this.saveValuesButton = new javax.swing.JButton();
+			this.loadValuesButton = new javax.swing.JButton();
 
 			javax.swing.GroupLayout jFrame1Layout = new javax.swing.GroupLayout(this.jFrame1.getContentPane());
 			this.jFrame1.getContentPane().setLayout(jFrame1Layout);
@@ -669,14 +669,14 @@ namespace prog2exer1
 			this.jLabel12.setText("Overhead Cost");
 			this.jLabel13.setText("Desired Profit");
 
-			this.jButton1.setText("Refresh");
-			this.jButton1.addActionListener(new ProductForm.RefreshButtonListener(this));
+			this.refreshButton.setText("Refresh");
+			this.refreshButton.addActionListener(new ProductForm.RefreshButtonListener(this));
 
-			this.jButton2.setText("Save Values");
-			this.jButton2.addActionListener(new ProductForm.SaveValuesButtonListener(this));
+			this.saveValuesButton.setText("Save Values");
+			this.saveValuesButton.addActionListener(new ProductForm.SaveValuesButtonListener(this));
 
-			this.jButton3.setText("Load Values");
-			this.jButton3.addActionListener(new ProductForm.LoadValuesButtonListener(this));
+			this.loadValuesButton.setText("Load Values");
+			this.loadValuesButton.addActionListener(new ProductForm.LoadValuesButtonListener(this));
 
 			javax.swing.GroupLayout layout = new javax.swing.GroupLayout(this.getContentPane());
 			this.getContentPane().setLayout(layout);
@@ -701,12 +701,12 @@ namespace prog2exer1
 								.addComponent(this.jLabel11)
 								.addComponent(this.jLabel12)
 								.addComponent(this.jLabel13)
-								.addComponent(this.jButton2))
+								.addComponent(this.saveValuesButton))
 							.addGap(31, 31, 31)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
 								.addGroup(layout.createSequentialGroup()
 									.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, 113, short.MaxValue)
-									.addComponent(this.jButton1, javax.swing.GroupLayout.PREFERRED_SIZE, 91, javax.swing.GroupLayout.PREFERRED_SIZE)
+									.addComponent(this.refreshButton, javax.swing.GroupLayout.PREFERRED_SIZE, 91, javax.swing.GroupLayout.PREFERRED_SIZE)
 									.addGap(8, 8, 8))
 								.addGroup(layout.createSequentialGroup()
 									.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
@@ -734,7 +734,7 @@ namespace prog2exer1
 													.addComponent(this.jLabel10)
 													.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, javax.swing.GroupLayout.DEFAULT_SIZE, short.MaxValue)
 													.addComponent(this.productTotalCostAddition, javax.swing.GroupLayout.PREFERRED_SIZE, 40, javax.swing.GroupLayout.PREFERRED_SIZE))))
-										.addComponent(this.jButton3))
+										.addComponent(this.loadValuesButton))
 									.addPreferredGap(javax.swing.LayoutStyle.ComponentPlacement.RELATED, javax.swing.GroupLayout.DEFAULT_SIZE, short.MaxValue)))))
 					.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.LEADING)
 						.addComponent(this.jScrollPane1, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
@@ -785,7 +785,7 @@ namespace prog2exer1
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
 								.addComponent(this.newproductButton)
 								.addComponent(this.stockinButton)
-								.addComponent(this.jButton1))
+								.addComponent(this.refreshButton))
 							.addGap(49, 49, 49)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
 								.addComponent(ProductForm.laborCost, javax.swing.GroupLayout.PREFERRED_SIZE, javax.swing.GroupLayout.DEFAULT_SIZE, javax.swing.GroupLayout.PREFERRED_SIZE)
@@ -800,8 +800,8 @@ namespace prog2exer1
 								.addComponent(this.jLabel13))
 							.addGap(18, 18, 18)
 							.addGroup(layout.createParallelGroup(javax.swing.GroupLayout.Alignment.BASELINE)
-								.addComponent(this.jButton2)
-								.addComponent(this.jButton3)))
+								.addComponent(this.saveValuesButton)
+								.addComponent(this.loadValuesButton)))
 						.addComponent(this.jScrollPane2, javax.swing.GroupLayout.PREFERRED_SIZE, 187, javax.swing.GroupLayout.PREFERRED_SIZE))
 					.addContainerGap(43, short.MaxValue)));
 
@@ -1186,7 +1186,7 @@ namespace prog2exer1
 
 			public virtual void actionPerformed(java.awt.@event.ActionEvent evt)
 			{
-				this.form.jButton1ActionPerformed(evt);
+				this.form.refreshButtonActionPerformed(evt);
 			}
 		}
 
@@ -1201,7 +1201,7 @@ namespace prog2exer1
 
 			public virtual void actionPerformed(java.awt.@event.ActionEvent evt)
 			{
-				this.form.jButton2ActionPerformed(evt);
+				this.form.saveValuesButtonActionPerformed(evt);
 			}
 		}
 
@@ -1231,7 +1231,7 @@ namespace prog2exer1
 
 			public virtual void actionPerformed(java.awt.@event.ActionEvent evt)
 			{
-				this.form.jButton3ActionPerformed(evt);
+				this.form.loadValuesButtonActionPerformed(evt);
 			}
 		}
 
